@@ -71,7 +71,7 @@ namespace AddinsCommon
             {
                 return Version.VS14;
             }
-            else if (dte.Version.Equals("15.0"))
+            else if (int.TryParse(dte.Version.Split('.')[0], out int major) && major >= 15)
             {
                 return Version.VS14;
             }

@@ -12,6 +12,7 @@ namespace AddinsCommon
         [InlineData(Vs, "10.0", true, false)]              // VS2010
         [InlineData(Vs, "12.0", true, false)]              // VS11
         [InlineData(Vs, "14.0", true, true)]               // VS14
+        [InlineData(Vs, "17.0", true, true)]               // newer than VS14
         [InlineData(Ssms, "2009.0100.1600.1", false, false)] // SSMS
         [InlineData(Ssms, "2011.0110.2100.60", true, false)] // SSMS2012
         [InlineData(Ssms, "2015.0130.1601.5", true, true)]   // SSMS2016
